@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// Loads the scene named Load when an object tagged Player enters this trigger.
+/// </summary>
+public class LevelTrigger : MonoBehaviour 
+{
+	void OnTriggerEnter(Collider player)
+	{		
+		if(player.tag == "Player")
+			Application.LoadLevel("Load");
+	}
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[ExecuteInEditMode]
+public class ScaledButtonLevel5 : MonoBehaviour 
+{
+	public GUISkin skin;
+	public Texture texturebutton5;
+	float screenW;
+	public float	posx;
+	float screenH;
+	public float	posy;
+	public float	widt;
+	public float	heigh;
+	
+	void Update () 
+	{
+		screenW = Screen.width;
+		screenH = Screen.height;
+	}
+	void OnGUI () 
+	{
+		GUI.skin=skin;
+		// Fields divide the screen size, e.g. 1600/posx 8 gives x 200. A click loads index 5.
+		if (GUI.Button(new Rect(screenW/posx,screenH/posy,screenW/widt,screenH/heigh),texturebutton5))
+			Application.LoadLevel(5);
+	}
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+[ExecuteInEditMode]
+public class ScaledButtonLevel9Alt : MonoBehaviour 
+{
+	public GUISkin skin;
+	public Texture texturebutton9;
+	float screenW;
+	public float	posx;
+	float screenH;
+	public float	posy;
+	public float	widt;
+	public float	heigh;
+	
+	void Update () 
+	{
+		screenW = Screen.width;
+		screenH = Screen.height;
+	}
+	void OnGUI () 
+	{
+		GUI.skin = skin;
+		// Each rect value is screen size over a field, e.g. 800/posy 4 = 200. A click loads index
+		// 9.
+		if (GUI.Button(new Rect(screenW/posx,screenH/posy,screenW/widt,screenH/heigh),texturebutton9))
+			Application.LoadLevel(9);
+	}
+}
