@@ -280,7 +280,7 @@ public class JobTests
 		Assert.Equal(1, Time.timeScale);
 	}
 
-	static void Name(object script)
+	static void SetPauseTextures(object script)
 	{
 		foreach (var field in new[] { "PauseTexture", "Resume", "Restart", "Exit" })
 			script.GetType().GetField(field).SetValue(script, Tex(field == "PauseTexture" ? "pause" : field.ToLower()));
@@ -292,7 +292,7 @@ public class JobTests
 		PlayPauseMenu(() =>
 		{
 			var pause = Add<PauseSummer>();
-			Name(pause);
+			SetPauseTextures(pause);
 			Place(pause, "1", 10, "x y w h");
 			Place(pause, "2", 5, "x y w h");
 			Place(pause, "3", 2, "x y w h");
@@ -309,7 +309,7 @@ public class JobTests
 		Engine.Frame();
 		Assert.Equal("Button pause (1000, 10, 166, 53)", Engine.drawn.Single());
 		Application.LoadLevel(0);
-		PlayPauseMenu(() => Name(Add<PauseWinter>()), new Vector2(1010, 20), new Vector2(400, 100),
+		PlayPauseMenu(() => SetPauseTextures(Add<PauseWinter>()), new Vector2(1010, 20), new Vector2(400, 100),
 			new Vector2(400, 350), new Vector2(400, 480), 2);
 	}
 
