@@ -122,24 +122,22 @@ public class JobTests
 		Assert.Equal(0, Application.loadedLevel);
 	}
 
-	[Fact]
-	public void LevelSelectMenuHidesPauseAndLoadsWithTimeRunning()
+	// On a paused script from make, a press on the text row (posy 10) loads nothing and check looks
+	// at that frame; the buttons at posy 2 and 5 load 4 and 5 with time running.
+	static void PressLevelButtons(Func<MonoBehaviour> make, Action<MonoBehaviour> check)
 	{
 		foreach (var (posy, level) in new[] { (2f, 4), (5f, 5) })
 		{
 			Application.LoadLevel(0);
-			var menu = Add<LevelSelectMenu>();
-			menu.Pause = new GameObject("pause");
-			menu.Text = Tex("text");
-			Place(menu, "", 2);
-			Place(menu, "2", 5);
-			Place(menu, "3", 10);
-			menu.LevelOneIndex = 4;
-			menu.LevelTwoIndex = 5;
+			var script = make();
+			Place(script, "", 2);
+			Place(script, "2", 5);
+			Place(script, "3", 10);
+			script.GetType().GetField("LevelOneIndex").SetValue(script, 4f);
+			script.GetType().GetField("LevelTwoIndex").SetValue(script, 5f);
 			Time.timeScale = 0;
 			Press(10);
-			Assert.False(menu.Pause.activeSelf);
-			Assert.Equal("Button text (250, 50, 100, 50)", Engine.drawn.Last());
+			check(script);
 			Assert.Equal(0, Application.loadedLevel);
 			Press(posy);
 			Assert.Equal(level, Application.loadedLevel);
@@ -148,28 +146,32 @@ public class JobTests
 	}
 
 	[Fact]
+	public void LevelSelectMenuHidesPauseAndLoadsWithTimeRunning()
+	{
+		PressLevelButtons(() =>
+		{
+			var menu = Add<LevelSelectMenu>();
+			menu.Pause = new GameObject("pause");
+			menu.Text = Tex("text");
+			return menu;
+		}, menu =>
+		{
+			Assert.False(((LevelSelectMenu)menu).Pause.activeSelf);
+			Assert.Equal("Button text (250, 50, 100, 50)", Engine.drawn.Last());
+		});
+	}
+
+	[Fact]
 	public void LoseScreenShowsBothTextsAndLoadsWithTimeRunning()
 	{
-		foreach (var (posy, level) in new[] { (2f, 4), (5f, 5) })
+		PressLevelButtons(() =>
 		{
-			Application.LoadLevel(0);
 			var lose = Add<LoseSc>();
 			lose.Text = Tex("text");
 			lose.Text2 = Tex("text2");
-			Place(lose, "", 2);
-			Place(lose, "2", 5);
-			Place(lose, "3", 10);
 			Place(lose, "4", 1.25f);
-			lose.LevelOneIndex = 4;
-			lose.LevelTwoIndex = 5;
-			Time.timeScale = 0;
-			Press(10);
-			Assert.Equal(new[] { "Button text (250, 50, 100, 50)", "Button text2 (250, 400, 100, 50)" }, Engine.drawn.Skip(2));
-			Assert.Equal(0, Application.loadedLevel);
-			Press(posy);
-			Assert.Equal(level, Application.loadedLevel);
-			Assert.Equal(1, Time.timeScale);
-		}
+			return lose;
+		}, lose => Assert.Equal(new[] { "Button text (250, 50, 100, 50)", "Button text2 (250, 400, 100, 50)" }, Engine.drawn.Skip(2)));
 	}
 
 	[Fact]
