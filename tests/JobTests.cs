@@ -344,18 +344,31 @@ public class JobTests
 	[Fact]
 	public void LevelsLoadsItsLevelOnATouchInsideItsTexture()
 	{
-		var levels = Add<Levels>();
-		levels.LvLName = "Summer";
-		levels.Texture = levels.gameObject.AddComponent<GUITexture>();
-		levels.Texture.pixelInset = new Rect(100, 100, 50, 50);
+		Func<string, Levels> levelsFor = name =>
+		{
+			var levels = Add<Levels>();
+			levels.LvLName = name;
+			levels.Texture = levels.gameObject.AddComponent<GUITexture>();
+			levels.Texture.pixelInset = new Rect(100, 100, 50, 50);
+			return levels;
+		};
+		levelsFor("Summer");
 		Engine.Touch(90, 120);
 		Frames(10);
 		Assert.Equal(0, Application.loadedLevel);
 		Engine.Touch(120, 120);
+		Engine.Touch(130, 130);
 		Engine.Frame();
 		Assert.Equal(0, Application.loadedLevel);
-		Frames(10);
+		// The finger stays down a second frame: still one load, so none comes after it.
+		Engine.Touch(120, 120);
+		Frames(3);
 		Assert.Equal("Summer", Application.loadedLevelName);
+		levelsFor("Winter");
+		Engine.Frame();
+		Engine.Touch(120, 120);
+		Frames(10);
+		Assert.Equal("Winter", Application.loadedLevelName);
 	}
 
 	[Fact]

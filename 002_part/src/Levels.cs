@@ -4,16 +4,17 @@ public class Levels : MonoBehaviour
 {
 	public GUITexture Texture;
 	public string LvLName = "";
+	private AsyncOperation async = null;
 	
 	
 	void Update()
 	{
 		int fingerCount = Input.touchCount;
-		// Each frame, any current touch inside the texture starts loading LvLName.
+		// The first touch inside the texture starts loading LvLName, once.
 		for (int i = 0; i < fingerCount; i++) {
 			Touch touch = Input.GetTouch(i);
-			if ( Texture.HitTest ( touch.position ) ) {
-				Application.LoadLevelAsync(LvLName);
+			if ( async == null && Texture.HitTest ( touch.position ) ) {
+				async = Application.LoadLevelAsync(LvLName);
 			}
 		}
 	}
