@@ -344,13 +344,12 @@ public class JobTests
 	[Fact]
 	public void LevelsLoadsItsLevelOnATouchInsideItsTexture()
 	{
-		Func<string, Levels> levelsFor = name =>
+		Action<string> levelsFor = name =>
 		{
 			var levels = Add<Levels>();
 			levels.LvLName = name;
 			levels.Texture = levels.gameObject.AddComponent<GUITexture>();
 			levels.Texture.pixelInset = new Rect(100, 100, 50, 50);
-			return levels;
 		};
 		levelsFor("Summer");
 		Engine.Touch(90, 120);
