@@ -5,9 +5,9 @@ using UnityEngine;
 /// </summary>
 public class LevelTrigger : MonoBehaviour 
 {
-	void OnTriggerEnter(Collider player)
+	void OnTriggerEnter(Collider other)
 	{		
-		if(player.tag == "Player")
+		if(other.tag == "Player")
 			Application.LoadLevel("Load");
 	}
 }
