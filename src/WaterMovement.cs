@@ -8,12 +8,10 @@ public class WaterMovement : MonoBehaviour
 	
 	void Update()
 	{
-		var t = Time.time;
-
 		// The offset climbs to 15 and back; at speed 0.7 one climb takes about 143 seconds.
-		var dvalue = Mathf.PingPong(t * speed, 100) * 0.15f;
+		var offset = Mathf.PingPong(Time.time * speed, 100) * 0.15f;
 		
-		gameObject.renderer.material.mainTextureOffset = new Vector2(dvalue, dvalue);
+		gameObject.renderer.material.mainTextureOffset = new Vector2(offset, offset);
 
 		var color = gameObject.renderer.material.color;
 		color.a = alpha;
