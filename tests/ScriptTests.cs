@@ -8,9 +8,9 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test builds its scene in code, as a host does, and plays it frame by frame.
-public class JobTests
+public class ScriptTests
 {
-	public JobTests()
+	public ScriptTests()
 	{
 		Application.LoadLevel(0);
 		Time.timeScale = 1;
